@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApp2.Tests
+{
+    public class ShapeTests
+    {
+        private readonly Panel panel = new Panel();
+
+        private static Bitmap Render(Shape shape)
+        {
+            Bitmap bitmap = new Bitmap(400, 300);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                shape.Draw(g);
+            }
+            return bitmap;
+        }
+
+        private static List<Shape> AllKinds()
+        {
+            return new List<Shape>
+            {
+                new RectAngle(Color.Red, Color.Black, new Rectangle(50, 50, 100, 60)),
+                new Circle(Color.Red, Color.Black, new Point(100, 100), 40),
+                new Arrow(Color.Red, Color.Black, new Rectangle(50, 50, 80, 120)),
+                new DoubleArrow(Color.Red, Color.Black, new Rectangle(50, 50, 80, 160))
+            };
+        }
+
+        [Fact]
+        public void EachKindDrawsItsFillAndHandlesUntilHidden()
+        {
+            Assert.Equal(new Rectangle(60, 60, 80, 80), AllKinds()[1].rectangle);
+            foreach (Shape shape in AllKinds())
+            {
+                Point centre = new Point(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5);
+                shape.RedrawAngles(false, panel);
+                Bitmap shown = Render(shape);
+                Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(centre.X, centre.Y).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), shown.GetPixel(shape.rectangle.X - 3, shape.rectangle.Y - 3).ToArgb());
+                shape.RedrawAngles(true, panel);
+                Assert.Equal(Color.White.ToArgb(), Render(shape).GetPixel(shape.rectangle.X - 3, shape.rectangle.Y - 3).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void HandleDragResizesWithTheOppositeCornerFixedUntilMouseUp()
+        {
+            Shape arrow = new Arrow(Color.Red, Color.Black, new Rectangle(50, 50, 100, 60));
+            arrow.RedrawAngles(false, panel);
+            arrow.MouseDown(new Point(50, 50));
+            arrow.MouseMove(new Point(30, 20), panel, true);
+            arrow.MouseUp();
+            Assert.Equal(new Rectangle(30, 20, 120, 90), arrow.rectangle);
+            arrow.MouseMove(new Point(0, 0), panel, true);
+            Assert.Equal(new Rectangle(30, 20, 120, 90), arrow.rectangle);
+        }
+
+        [Fact]
+        public void RotateDragChangesWhatIsDrawn()
+        {
+            Shape shape = new RectAngle(Color.Red, Color.Black, new Rectangle(20, 20, 80, 40));
+            Bitmap before = Render(shape);
+            shape.MouseDown(new Point(100, 20));
+            shape.MouseMove(new Point(120, 0), panel, false);
+            shape.MouseUp();
+            Assert.Equal(new Rectangle(20, 20, 80, 40), shape.rectangle);
+            Assert.Equal(Color.White.ToArgb(), before.GetPixel(60, 70).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), Render(shape).GetPixel(60, 70).ToArgb());
+        }
+
+        [Fact]
+        public void MoveTakesTheOffsetOrFivePixelsAStepAndTakesTheHandlesAlong()
+        {
+            Shape shape = new RectAngle(Color.Red, Color.Black, new Rectangle(50, 50, 100, 60));
+            shape.Move(new Point(10, -5), true);
+            Assert.Equal(new Point(60, 45), shape.rectangle.Location);
+            shape.Move(new Point(-1, 0), false);
+            Assert.Equal(new Point(55, 45), shape.rectangle.Location);
+            Assert.Equal(new Rectangle(50, 40, 10, 10), shape.rectangles[0]);
+        }
+
+        [Fact]
+        public void NewColoursAndOutlineWidthShowInTheDrawing()
+        {
+            Shape shape = new RectAngle(Color.Red, Color.Black, new Rectangle(50, 50, 100, 60));
+            shape.ChangeFillColor(Color.Green);
+            shape.ChangeOutlineColor(Color.Blue);
+            shape.ChangeOutlineWidth(7);
+            Bitmap bitmap = Render(shape);
+            Assert.Equal(Color.Green.ToArgb(), bitmap.GetPixel(100, 80).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(100, 108 + 4).ToArgb());
+        }
+
+        [Fact]
+        public void CopyKeepsTheKindBoxAndColours()
+        {
+            foreach (Shape shape in AllKinds().Where(s => !(s is Circle)))
+            {
+                Shape copy = shape.Copy(shape);
+                Assert.IsType(shape.GetType(), copy);
+                Assert.Equal(shape.rectangle, copy.rectangle);
+                Assert.Equal(Render(shape).GetPixel(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5),
+                    Render(copy).GetPixel(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5));
+            }
+        }
+
+        [Fact]
+        public void SaveAndLoadKeepAllFourKinds()
+        {
+            string path = Path.GetTempFileName();
+            List<Shape> shapes = AllKinds();
+            new FigureManager().SaveFiguresToFile(shapes, path);
+            List<Shape> loaded = new FigureManager().LoadFiguresFromFile(path);
+            File.Delete(path);
+            Assert.Equal(shapes.Count, loaded.Count);
+            for (int i = 0; i < shapes.Count; i++)
+            {
+                Assert.IsType(shapes[i].GetType(), loaded[i]);
+                Assert.Equal(shapes[i].rectangle, loaded[i].rectangle);
+            }
+        }
+    }
+}
