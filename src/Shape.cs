@@ -52,10 +52,12 @@ namespace WindowsFormsApp2
                 case "RectAngle":
                     return new RectAngle(InColor, OutColor, new Rectangle(location, size));
                 case "Circle":
-                    // Circle's constructor treats the point as a centre, so the copy sits half a
-                    // height up and to the left, and a non-square box becomes a square of the
-                    // height.
-                    return new Circle(InColor, OutColor, location, size.Height/2);
+                    // Circle's constructor takes a centre and a radius, so the copy's box is set
+                    // afterwards to keep an oval's location and size.
+                    Shape circle = new Circle(InColor, OutColor, location, 0);
+                    circle.rectangle = new Rectangle(location, size);
+                    circle.RedrawAngles();
+                    return circle;
                 case "Arrow":
                     return new Arrow(InColor, OutColor, new Rectangle(location, size));
                 case "DoubleArrow":

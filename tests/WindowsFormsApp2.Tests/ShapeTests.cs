@@ -101,7 +101,9 @@ namespace WindowsFormsApp2.Tests
         [Fact]
         public void CopyKeepsTheKindBoxAndColours()
         {
-            foreach (Shape shape in AllKinds().Where(s => !(s is Circle)))
+            Shape oval = new Circle(Color.Red, Color.Black, new Point(100, 100), 40);
+            oval.rectangle = new Rectangle(60, 70, 120, 50);
+            foreach (Shape shape in AllKinds().Concat(new[] { oval }))
             {
                 Shape copy = shape.Copy(shape);
                 Assert.IsType(shape.GetType(), copy);
