@@ -211,9 +211,9 @@ namespace WindowsFormsApp2
             {
                 if (selectedRectangleIndex != -1)
                 {
-                    // The angle is taken from the mouse point relative to (Width, Height/2),
-                    // measured from the origin, not from the shape's position.
-                    angle = Math.Atan2(point.Y - rectangle.Height / 2, point.X - rectangle.Width) * (180 / Math.PI);
+                    // The angle is taken from the mouse point relative to the middle of the box's
+                    // right edge, so it does not depend on where the shape stands.
+                    angle = Math.Atan2(point.Y - (rectangle.Y + rectangle.Height / 2), point.X - (rectangle.X + rectangle.Width)) * (180 / Math.PI);
                     p.Invalidate();
                 }
             }

@@ -63,16 +63,24 @@ namespace WindowsFormsApp2.Tests
         }
 
         [Fact]
-        public void RotateDragChangesWhatIsDrawn()
+        public void RotateDragTurnsAShapeTheSameWhereverItStands()
         {
-            Shape shape = new RectAngle(Color.Red, Color.Black, new Rectangle(20, 20, 80, 40));
-            Bitmap before = Render(shape);
-            shape.MouseDown(new Point(100, 20));
-            shape.MouseMove(new Point(120, 0), panel, false);
-            shape.MouseUp();
-            Assert.Equal(new Rectangle(20, 20, 80, 40), shape.rectangle);
-            Assert.Equal(Color.White.ToArgb(), before.GetPixel(60, 70).ToArgb());
-            Assert.Equal(Color.Red.ToArgb(), Render(shape).GetPixel(60, 70).ToArgb());
+            Bitmap near = RotatedByTheSameDrag(new Point(0, 0));
+            Bitmap far = RotatedByTheSameDrag(new Point(150, 100));
+            Assert.Equal(Color.Red.ToArgb(), near.GetPixel(100, 110).ToArgb());
+            for (int x = 0; x < 250; x++)
+                for (int y = 0; y < 200; y++)
+                    Assert.Equal(near.GetPixel(x, y).ToArgb(), far.GetPixel(x + 150, y + 100).ToArgb());
+        }
+
+        private Bitmap RotatedByTheSameDrag(Point offset)
+        {
+            Shape shape = new RectAngle(Color.Red, Color.Black, new Rectangle(60, 60, 80, 40));
+            shape.Move(offset, true);
+            shape.MouseDown(new Point(140 + offset.X, 60 + offset.Y));
+            shape.MouseMove(new Point(163 + offset.X, 47 + offset.Y), panel, false);
+            shape.RedrawAngles(true, panel);
+            return Render(shape);
         }
 
         [Fact]
