@@ -272,10 +272,9 @@ namespace WindowsFormsApp2
             polygonPoints[1] = RotatePoint(new Point(rectangle.Right, rectangle.Top), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[2] = RotatePoint(new Point(rectangle.Right, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[3] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
-            // The outline is drawn before the fill, so the fill covers the inner half of a wide
-            // outline.
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
+            // The fill is drawn before the outline, so the fill does not cover it.
             g.FillPolygon(new SolidBrush(InColor), polygonPoints);
+            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             // The base draws the handles last, so they stay on top of the shape.
             base.Draw(g);
         }
@@ -307,8 +306,8 @@ namespace WindowsFormsApp2
                 int y = (int)(center.Y + (rectangle.Height / 2) * Math.Sin(angle));
                 polygonPoints[i]=new Point(x, y);
             }
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             g.FillPolygon(new SolidBrush(InColor), polygonPoints);
+            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             base.Draw(g);
         }
 
@@ -347,8 +346,8 @@ namespace WindowsFormsApp2
             polygonPoints[4] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[5] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[6] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             g.FillPolygon(new SolidBrush(InColor), polygonPoints);
+            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             base.Draw(g);
         }
     }
@@ -387,8 +386,8 @@ namespace WindowsFormsApp2
             polygonPoints[7] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 4), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[8] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[9] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             g.FillPolygon(new SolidBrush(InColor), polygonPoints);
+            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
             base.Draw(g);
         }
     }

@@ -107,6 +107,28 @@ namespace WindowsFormsApp2.Tests
         }
 
         [Fact]
+        public void AThinOutlineShowsOnEveryEdgeOverTheFill()
+        {
+            foreach (Shape shape in AllKinds())
+            {
+                shape.RedrawAngles(true, panel);
+                Bitmap bitmap = Render(shape);
+                int x = shape.rectangle.X + shape.rectangle.Width / 2, y = shape.rectangle.Y + shape.rectangle.Height / 2 + 5;
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(x, 0), new Size(0, 1)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(x, bitmap.Height - 1), new Size(0, -1)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(0, y), new Size(1, 0)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(bitmap.Width - 1, y), new Size(-1, 0)));
+            }
+        }
+
+        private static int FirstDrawn(Bitmap bitmap, Point from, Size step)
+        {
+            while (bitmap.GetPixel(from.X, from.Y).ToArgb() == Color.White.ToArgb())
+                from += step;
+            return bitmap.GetPixel(from.X, from.Y).ToArgb();
+        }
+
+        [Fact]
         public void CopyKeepsTheKindBoxAndColours()
         {
             Shape oval = new Circle(Color.Red, Color.Black, new Point(100, 100), 40);
