@@ -33,13 +33,21 @@ namespace WindowsFormsApp2.Tests
             };
         }
 
+        /// <summary>
+        /// A point inside every kind: the middle of the box, 5 pixels down, in an arrow's shaft.
+        /// </summary>
+        private static Point Inside(Shape shape)
+        {
+            return new Point(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5);
+        }
+
         [Fact]
         public void EachKindDrawsItsFillAndHandlesUntilHidden()
         {
             Assert.Equal(new Rectangle(60, 60, 80, 80), AllKinds()[1].rectangle);
             foreach (Shape shape in AllKinds())
             {
-                Point centre = new Point(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5);
+                Point centre = Inside(shape);
                 shape.RedrawAngles(false, panel);
                 Bitmap shown = Render(shape);
                 Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(centre.X, centre.Y).ToArgb());
@@ -103,7 +111,7 @@ namespace WindowsFormsApp2.Tests
             shape.ChangeOutlineWidth(7);
             Bitmap bitmap = Render(shape);
             Assert.Equal(Color.Green.ToArgb(), bitmap.GetPixel(100, 80).ToArgb());
-            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(100, 108 + 4).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(100, 112).ToArgb());
         }
 
         [Fact]
@@ -113,11 +121,11 @@ namespace WindowsFormsApp2.Tests
             {
                 shape.RedrawAngles(true, panel);
                 Bitmap bitmap = Render(shape);
-                int x = shape.rectangle.X + shape.rectangle.Width / 2, y = shape.rectangle.Y + shape.rectangle.Height / 2 + 5;
-                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(x, 0), new Size(0, 1)));
-                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(x, bitmap.Height - 1), new Size(0, -1)));
-                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(0, y), new Size(1, 0)));
-                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(bitmap.Width - 1, y), new Size(-1, 0)));
+                Point inside = Inside(shape);
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(inside.X, 0), new Size(0, 1)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(inside.X, bitmap.Height - 1), new Size(0, -1)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(0, inside.Y), new Size(1, 0)));
+                Assert.Equal(Color.Black.ToArgb(), FirstDrawn(bitmap, new Point(bitmap.Width - 1, inside.Y), new Size(-1, 0)));
             }
         }
 
@@ -138,8 +146,8 @@ namespace WindowsFormsApp2.Tests
                 Shape copy = shape.Copy(shape);
                 Assert.IsType(shape.GetType(), copy);
                 Assert.Equal(shape.rectangle, copy.rectangle);
-                Assert.Equal(Render(shape).GetPixel(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5),
-                    Render(copy).GetPixel(shape.rectangle.X + shape.rectangle.Width / 2, shape.rectangle.Y + shape.rectangle.Height / 2 + 5));
+                Point inside = Inside(shape);
+                Assert.Equal(Render(shape).GetPixel(inside.X, inside.Y), Render(copy).GetPixel(inside.X, inside.Y));
             }
         }
 
