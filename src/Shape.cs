@@ -131,7 +131,7 @@ namespace WindowsFormsApp2
             foreach (Rectangle rectangle in rectangles)
             {
                     // Each handle is drawn as a filled black square.
-                    g.FillPolygon(new SolidBrush(Color.Black), GetPolygon(rectangle));
+                    g.FillPolygon(Brushes.Black, GetPolygon(rectangle));
             }
 
         }
@@ -173,6 +173,14 @@ namespace WindowsFormsApp2
             {
                 if (selectedRectangleIndex != -1)
                 {
+                    // An arrow's three handles (top middle, bottom right, bottom left) first give
+                    // way to the four corners: a bottom handle keeps its corner, the top middle one
+                    // takes the top-right corner.
+                    if (rectangles.Length == 3)
+                    {
+                        selectedRectangleIndex++;
+                        RedrawAngles();
+                    }
                     // The dragged handle follows the cursor, and its neighbours take the cursor's
                     // X or Y so the four handles stay a rectangle with the opposite corner fixed.
                     rectangles[selectedRectangleIndex] = new Rectangle(point.X - 5, point.Y - 5, 10, 10);
@@ -273,8 +281,12 @@ namespace WindowsFormsApp2
             polygonPoints[2] = RotatePoint(new Point(rectangle.Right, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[3] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             // The fill is drawn before the outline, so the fill does not cover it.
-            g.FillPolygon(new SolidBrush(InColor), polygonPoints);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
+            using (SolidBrush brush = new SolidBrush(InColor))
+            using (Pen pen = new Pen(OutColor, widthOutLine))
+            {
+                g.FillPolygon(brush, polygonPoints);
+                g.DrawPolygon(pen, polygonPoints);
+            }
             // The base draws the handles last, so they stay on top of the shape.
             base.Draw(g);
         }
@@ -306,8 +318,12 @@ namespace WindowsFormsApp2
                 int y = (int)(center.Y + (rectangle.Height / 2) * Math.Sin(angle));
                 polygonPoints[i]=new Point(x, y);
             }
-            g.FillPolygon(new SolidBrush(InColor), polygonPoints);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
+            using (SolidBrush brush = new SolidBrush(InColor))
+            using (Pen pen = new Pen(OutColor, widthOutLine))
+            {
+                g.FillPolygon(brush, polygonPoints);
+                g.DrawPolygon(pen, polygonPoints);
+            }
             base.Draw(g);
         }
 
@@ -346,8 +362,12 @@ namespace WindowsFormsApp2
             polygonPoints[4] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[5] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[6] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
-            g.FillPolygon(new SolidBrush(InColor), polygonPoints);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
+            using (SolidBrush brush = new SolidBrush(InColor))
+            using (Pen pen = new Pen(OutColor, widthOutLine))
+            {
+                g.FillPolygon(brush, polygonPoints);
+                g.DrawPolygon(pen, polygonPoints);
+            }
             base.Draw(g);
         }
     }
@@ -386,8 +406,12 @@ namespace WindowsFormsApp2
             polygonPoints[7] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 4), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[8] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[9] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
-            g.FillPolygon(new SolidBrush(InColor), polygonPoints);
-            g.DrawPolygon(new Pen(OutColor, widthOutLine), polygonPoints);
+            using (SolidBrush brush = new SolidBrush(InColor))
+            using (Pen pen = new Pen(OutColor, widthOutLine))
+            {
+                g.FillPolygon(brush, polygonPoints);
+                g.DrawPolygon(pen, polygonPoints);
+            }
             base.Draw(g);
         }
     }

@@ -68,6 +68,10 @@ namespace WindowsFormsApp2.Tests
             Assert.Equal(new Rectangle(30, 20, 120, 90), arrow.rectangle);
             arrow.MouseMove(new Point(0, 0), panel, true);
             Assert.Equal(new Rectangle(30, 20, 120, 90), arrow.rectangle);
+            Shape newArrow = new Arrow(Color.Red, Color.Black, new Rectangle(50, 50, 100, 60));
+            newArrow.MouseDown(new Point(150, 110));
+            newArrow.MouseMove(new Point(170, 130), panel, true);
+            Assert.Equal(new Rectangle(50, 50, 120, 80), newArrow.rectangle);
         }
 
         [Fact]
