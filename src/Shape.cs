@@ -254,6 +254,18 @@ namespace WindowsFormsApp2
         {
             selectedRectangleIndex = -1;
         }
+        /// <summary>
+        /// The fill is drawn before the outline, so the fill does not cover it.
+        /// </summary>
+        protected void FillAndOutline(Graphics g, Point[] polygonPoints)
+        {
+            using (SolidBrush brush = new SolidBrush(InColor))
+            using (Pen pen = new Pen(OutColor, widthOutLine))
+            {
+                g.FillPolygon(brush, polygonPoints);
+                g.DrawPolygon(pen, polygonPoints);
+            }
+        }
         protected Point[] GetPolygon(Rectangle rect)
         {
             return new Point[]
@@ -280,13 +292,7 @@ namespace WindowsFormsApp2
             polygonPoints[1] = RotatePoint(new Point(rectangle.Right, rectangle.Top), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[2] = RotatePoint(new Point(rectangle.Right, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[3] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
-            // The fill is drawn before the outline, so the fill does not cover it.
-            using (SolidBrush brush = new SolidBrush(InColor))
-            using (Pen pen = new Pen(OutColor, widthOutLine))
-            {
-                g.FillPolygon(brush, polygonPoints);
-                g.DrawPolygon(pen, polygonPoints);
-            }
+            FillAndOutline(g, polygonPoints);
             // The base draws the handles last, so they stay on top of the shape.
             base.Draw(g);
         }
@@ -318,12 +324,7 @@ namespace WindowsFormsApp2
                 int y = (int)(center.Y + (rectangle.Height / 2) * Math.Sin(angle));
                 polygonPoints[i]=new Point(x, y);
             }
-            using (SolidBrush brush = new SolidBrush(InColor))
-            using (Pen pen = new Pen(OutColor, widthOutLine))
-            {
-                g.FillPolygon(brush, polygonPoints);
-                g.DrawPolygon(pen, polygonPoints);
-            }
+            FillAndOutline(g, polygonPoints);
             base.Draw(g);
         }
 
@@ -362,12 +363,7 @@ namespace WindowsFormsApp2
             polygonPoints[4] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[5] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[6] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - rectangle.Height / 2), new Point(CenterX, CenterY), rotationAngle);
-            using (SolidBrush brush = new SolidBrush(InColor))
-            using (Pen pen = new Pen(OutColor, widthOutLine))
-            {
-                g.FillPolygon(brush, polygonPoints);
-                g.DrawPolygon(pen, polygonPoints);
-            }
+            FillAndOutline(g, polygonPoints);
             base.Draw(g);
         }
     }
@@ -406,12 +402,7 @@ namespace WindowsFormsApp2
             polygonPoints[7] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - rectangle.Height / 4), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[8] = RotatePoint(new Point(rectangle.Left + rectangle.Width / 4, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
             polygonPoints[9] = RotatePoint(new Point(rectangle.Left, rectangle.Bottom - (rectangle.Height / 4) * 3), new Point(CenterX, CenterY), rotationAngle);
-            using (SolidBrush brush = new SolidBrush(InColor))
-            using (Pen pen = new Pen(OutColor, widthOutLine))
-            {
-                g.FillPolygon(brush, polygonPoints);
-                g.DrawPolygon(pen, polygonPoints);
-            }
+            FillAndOutline(g, polygonPoints);
             base.Draw(g);
         }
     }
