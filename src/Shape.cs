@@ -42,12 +42,9 @@ namespace WindowsFormsApp2
         /// </summary>
         public Shape Copy(Object o)
         {
-            var oType = o.GetType();
             Point location = this.rectangle.Location;
             Size size = this.rectangle.Size;   
-            Color InColor=this.InColor;
-            Color OutColor=this.OutColor;
-            switch (oType.Name)
+            switch (o.GetType().Name)
             {
                 case "RectAngle":
                     return new RectAngle(InColor, OutColor, new Rectangle(location, size));
@@ -120,7 +117,7 @@ namespace WindowsFormsApp2
             else 
             {
                 rectangles = null;
-                p.Invalidate(); ;
+                p.Invalidate();
             }
             
         }
