@@ -17,13 +17,13 @@ namespace WindowsFormsApp2
     {
         private List<Shape> _figures = new List<Shape>();
 
-        public void SaveFiguresToFile(List<Shape> s, string filePath)
+        public void SaveFiguresToFile(List<Shape> figures, string filePath)
         {
             using (FileStream stream = new FileStream(filePath, FileMode.Create))
             {
                 // The caller's list is stored by reference, so later edits to it also change
                 // _figures.
-                _figures = s;
+                _figures = figures;
                 SaveToStream(stream, _figures);
             }
         }

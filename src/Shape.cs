@@ -77,16 +77,16 @@ namespace WindowsFormsApp2
         {
             widthOutLine = newWidth;
         }
-        public void Move(Point p, bool s)
+        public void Move(Point offset, bool inPixels)
         {
             var x = this.rectangle.Location.X;
             var y = this.rectangle.Location.Y;
-            // With s the offset is applied as given; otherwise it is multiplied by 5, so (1,0)
-            // moves 5 pixels.
-            if(s)
-                this.rectangle.Location=new Point(x+p.X, y+p.Y);
+            // With inPixels the offset is applied as given; otherwise it is multiplied by 5, so
+            // (1,0) moves 5 pixels.
+            if(inPixels)
+                this.rectangle.Location=new Point(x+offset.X, y+offset.Y);
             else
-                this.rectangle.Location= new Point(x + (p.X * 5), y + (p.Y * 5));
+                this.rectangle.Location= new Point(x + (offset.X * 5), y + (offset.Y * 5));
             // Without this the handles would stay at the old position.
             this.RedrawAngles();
         }
